@@ -52,7 +52,7 @@ public class NoseCareTests : SceneTest {
 	}
 
 	/// <summary>
-	/// Moves the tool over the nose: it enters at (0,0) and leaves at (x,y).
+	/// Moves the tool over the nose, entering at (0,0) and leaving at (x,y), then runs a frame.
 	/// </summary>
 	void Pass (string path, float x, float y) {
 		GameObject tool = Get(path);
