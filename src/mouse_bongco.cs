@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// solan is static, so every instance and the next scene load share one count until it is reset.
+/// solan is static, so every instance shares one count; Start resets it on each scene load.
 /// </summary>
 public class mouse_bongco : MonoBehaviour {
 	public static bool hien;
@@ -9,7 +9,7 @@ public class mouse_bongco : MonoBehaviour {
 	public static int solan = 0;
 	// Use this for initialization
 	void Start () {
-	
+		solan = 0;
 	}
 	
 	// Update is called once per frame

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The count is static and is never reset here, so it carries over across scene reloads.
+/// The count is static; Start resets it, so it does not carry over across scene reloads.
 /// </summary>
 public class mouse_bongco1 : MonoBehaviour {
 	
@@ -12,7 +12,7 @@ public class mouse_bongco1 : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		
+		solan = 0;
 	}
 	
 	// Update is called once per frame

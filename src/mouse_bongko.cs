@@ -8,7 +8,8 @@ public class mouse_bongko : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		solan = 0;
+		hien = false;
 	}
 	
 	// Update is called once per frame

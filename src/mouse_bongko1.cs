@@ -8,7 +8,7 @@ public class mouse_bongko1 : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	
+		solan = 0;
 	}
 	
 	// Update is called once per frame

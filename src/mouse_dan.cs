@@ -7,7 +7,7 @@ public class mouse_dan : MonoBehaviour {
 	public static bool bienmoi;
 	// Use this for initialization
 	void Start () {
-	
+		bienmoi=false;
 	}
 	
 	// Update is called once per frame

@@ -8,7 +8,7 @@ public class mouse_gau : MonoBehaviour {
 	public static bool bienmoi;
 	// Use this for initialization
 	void Start () {
-	
+		bienmoi=false;
 	}
 	
 	// Update is called once per frame

@@ -88,7 +88,13 @@ public class NoseCareTests : SceneTest {
 	}
 
 	[Fact]
-	public void TwoCottonPlugsGoIntoTheNoseOneAfterTheOther () {
+	public void TwoCottonPlugsGoIntoTheNoseOneAfterTheOtherOnEachPlay () {
+		PlugBothNostrils();
+		// A replay: the scene is built anew, while the static counts stay as the first play left them.
+		new NoseCareTests().PlugBothNostrils();
+	}
+
+	void PlugBothNostrils () {
 		SetActive(true, "bong/bong_ko", "charrrr/hhhh_3/diem_mui", "muiten_main3/muiten_2");
 		Get("main3_1/butt_15").transform.localScale = new Vector3(0, 0, 0);
 		GameObject first = Touchable(Engine.Make("bong_khay/cotton1"), "bong");
@@ -105,6 +111,7 @@ public class NoseCareTests : SceneTest {
 		AssertOn("charrrr/hhhh_3/bong_1", "bong_khay/bong1/bog1111", "bong/bong_ko1");
 		AssertOff("bong/bong_co");
 		Drag("bong/bong_ko1", second);
+		Assert.Null(GameObject.Find("cotton2"));
 		Engine.Run(0.02f);
 		AssertOn("bong/bong_co1");
 		AssertOff("bong/bong_ko1", "bong_khay/bong1");

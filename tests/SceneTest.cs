@@ -11,9 +11,6 @@ public abstract class SceneTest {
 
 	protected SceneTest () {
 		Application.LoadLevel("test");
-		mouse_bongko.solan = mouse_bongco.solan = mouse_bongko1.solan = mouse_bongco1.solan = 0;
-		mouse_bongko.hien = false;
-		mouse_keo.bienmoi = mouse_gau.bienmoi = mouse_dan.bienmoi = mouse_sua.bienmoi = false;
 		marginTopLeft.zooming = false;
 		AudioListener.pause = false;
 	}

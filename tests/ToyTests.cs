@@ -24,5 +24,14 @@ public class ToyTests : SceneTest {
 		Click("butt/next_main4");
 		Engine.Run(0.2f);
 		Assert.Equal("main5", Application.loadedLevelName);
+
+		// On a replay no toy counts before it reaches the child.
+		Program.BuildMain4();
+		SetActive(true, "cung/gau/click_gau", "cung/dan/click_dan", "cung/sua/click_sua");
+		foreach (string name in new[] { "keo", "gau", "dan", "sua" }) {
+			Click("cung/" + name + "/click_" + name);
+		}
+		Engine.Run(3.1f);
+		AssertOff("suynghi/2", "suynghi/3", "suynghi/5", "butt/next_main4");
 	}
 }
