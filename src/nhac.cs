@@ -16,7 +16,7 @@ public class nhac : MonoBehaviour {
 		
 		
 		// Saves the starting sprite so unpausing can restore it.
-		olds = (Sprite)GetComponent<SpriteRenderer>().sprite;
+		olds = GetComponent<SpriteRenderer>().sprite;
 		
 		
 	}
