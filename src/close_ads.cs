@@ -14,7 +14,6 @@ public class close_ads : MonoBehaviour {
 	void OnMouseDown()
 	{
 		// GameObject.Find sees only active objects, so "www" must be active when tapped.
-		GameObject x = GameObject.Find ("www");
-		x.SetActive (false);
+		GameObject.Find ("www").SetActive (false);
 		}
 }

@@ -37,20 +37,15 @@ public class mouse_xitam : MonoBehaviour
             Debug.Log("test22222");
             // At zero passes, hide the spray and show the next step's button, arrow and drop
             // prompt.
-            Transform mouse_tren = GameObject.Find("mouse_main").transform.FindChild("xit_main").transform;
-            mouse_tren.gameObject.SetActive(false);
+            GameObject.Find("mouse_main").transform.FindChild("xit_main").transform.gameObject.SetActive(false);
 
-            Transform mouse_tren1 = GameObject.Find("main3_1").transform.FindChild("butt_21").transform;
-            mouse_tren1.gameObject.SetActive(true);
+            GameObject.Find("main3_1").transform.FindChild("butt_21").transform.gameObject.SetActive(true);
 
-            Transform mouse_tren2 = GameObject.Find("muiten_main3").transform.FindChild("muiten_5").transform;
-            mouse_tren2.gameObject.SetActive(true);
+            GameObject.Find("muiten_main3").transform.FindChild("muiten_5").transform.gameObject.SetActive(true);
 
-            Transform mouse_tren3 = GameObject.Find("nhothuoc_nap").transform.FindChild("click_nhothuoc").transform;
-            mouse_tren3.gameObject.SetActive(true);
+            GameObject.Find("nhothuoc_nap").transform.FindChild("click_nhothuoc").transform.gameObject.SetActive(true);
 
-            Transform mouse_tren4 = GameObject.Find("butt_21").transform.FindChild("click_xitam").transform;
-            mouse_tren4.gameObject.SetActive(false);
+            GameObject.Find("butt_21").transform.FindChild("click_xitam").transform.gameObject.SetActive(false);
         }
         
     }
