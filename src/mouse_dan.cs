@@ -4,10 +4,10 @@ public class mouse_dan : MonoBehaviour {
 	public static bool hien=false;
 	private int solan;
 
-	public static bool bienmoi;
+	public static bool given;
 	// Use this for initialization
 	void Start () {
-		bienmoi=false;
+		given=false;
 	}
 	
 	// Update is called once per frame
@@ -19,10 +19,10 @@ public class mouse_dan : MonoBehaviour {
 			GameObject.Find("mouse").transform.FindChild("dan").transform.gameObject.SetActive (false);
 			GameObject.Find("suynghi").transform.FindChild("4").transform.gameObject.SetActive (false);
 			GameObject.Find("nguoi").transform.FindChild("dan_char").transform.gameObject.SetActive (true);
-			bienmoi=true;
+			given=true;
 		}
 
-		if (bienmoi) {
+		if (given) {
 			// After 3 seconds, waitingtime shows the bear again, plus hint 5 and the milk button.
 			Invoke("waitingtime",3);
 		}

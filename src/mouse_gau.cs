@@ -5,10 +5,10 @@ public class mouse_gau : MonoBehaviour {
 	public static bool hien=false;
 	private int solan;
 
-	public static bool bienmoi;
+	public static bool given;
 	// Use this for initialization
 	void Start () {
-		bienmoi=false;
+		given=false;
 	}
 	
 	// Update is called once per frame
@@ -20,10 +20,10 @@ public class mouse_gau : MonoBehaviour {
 			GameObject.Find("mouse").transform.FindChild("gau").transform.gameObject.SetActive (false);
 			GameObject.Find("suynghi").transform.FindChild("2").transform.gameObject.SetActive (false);
 			GameObject.Find("char_main").transform.FindChild("tayphai").transform.FindChild("gau_quay").transform.gameObject.SetActive (true);
-			bienmoi=true;
+			given=true;
 		}
 
-		if (bienmoi) {
+		if (given) {
 			// After 3 seconds, waitingtime takes the bear back, shows hint 3 and enables the horse
 			// button.
 			Invoke("waitingtime",3);

@@ -4,10 +4,10 @@ public class mouse_keo : MonoBehaviour {
 
 	public static bool hien=false;
 	private int solan;
-	public static bool bienmoi;
+	public static bool given;
 	// Use this for initialization
 	void Start () {
-		bienmoi=false;
+		given=false;
 	}
 	
 	// Update is called once per frame
@@ -21,10 +21,10 @@ public class mouse_keo : MonoBehaviour {
 			GameObject.Find("nguoi").transform.FindChild("char_mainKeo").transform.gameObject.SetActive (true);
 			GameObject.Find("suynghi").transform.FindChild("1").transform.gameObject.SetActive (false);
 			GameObject.Find("nguoi").transform.FindChild("char_main").transform.gameObject.SetActive (false);
-			bienmoi=true;
+			given=true;
 		}
 
-		if (bienmoi) {
+		if (given) {
 			// After 3 seconds, waitingtime restores char_main, then shows hint 2 and the bear
 			// button.
 			Invoke("waitingtime",3);

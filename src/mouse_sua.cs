@@ -4,10 +4,10 @@ public class mouse_sua : MonoBehaviour {
 
 	public static bool hien=false;
 	private int solan;
-	public static bool bienmoi;
+	public static bool given;
 	// Use this for initialization
 	void Start () {
-		bienmoi=false;
+		given=false;
 	}
 	
 	// Update is called once per frame
@@ -19,9 +19,9 @@ public class mouse_sua : MonoBehaviour {
 			GameObject.Find("nguoi").transform.FindChild("uongsua").transform.gameObject.SetActive (true);
 			GameObject.Find("mouse").transform.FindChild("sua").transform.gameObject.SetActive (false);
 			GameObject.Find("suynghi").transform.FindChild("5").transform.gameObject.SetActive (false);
-			bienmoi=true;
+			given=true;
 		}
-		if (bienmoi) {
+		if (given) {
 			// next_main4 is handled by play_main, which loads main5.
 			GameObject.Find("butt").transform.FindChild("next_main4").transform.gameObject.SetActive (true);
 		}
