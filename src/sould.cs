@@ -6,7 +6,7 @@ public class sould : MonoBehaviour {
 	public float Loop;
 	public float timeSound;
 	
-	int i;
+	int bursts;
 	bool isPlaying;
 	
 	// Use this for initialization
@@ -27,8 +27,8 @@ public class sould : MonoBehaviour {
 			// Set before starting the coroutine so the next frame does not start a second burst.
 			isPlaying = true;
 			
-			// i starts at 0, so Loop 2 allows three bursts (i = 0, 1, 2).
-			if(i<=Loop)
+			// bursts counts those played, from 0, so Loop 2 allows three (bursts = 0, 1, 2).
+			if(bursts<=Loop)
 			{
 				StartCoroutine(setup());
 			}
@@ -45,7 +45,7 @@ public class sould : MonoBehaviour {
 		audio.Play();
 		yield return new WaitForSeconds(timeSound);
 		audio.Pause();
-		i++;
+		bursts++;
 		isPlaying=false;
 		
 	}
